@@ -60,7 +60,7 @@ public class CommentManager : MonoBehaviour
         RectTransform rectTransform = newComment.GetComponent<RectTransform>();
         float spawnX = canvasWidth; // Спавн за краем экрана
         // The int overload gives a whole-number offset from -50 to 49.
-        float xOffset = UnityEngine.Random.Range(-50, 50); // Добавляем небольшой случайный сдвиг
+        float xOffset = Random.Range(-50, 50); // Добавляем небольшой случайный сдвиг
         rectTransform.anchoredPosition = new Vector2(spawnX + xOffset, yPosition);
 
         // Добавляем компонент движения
